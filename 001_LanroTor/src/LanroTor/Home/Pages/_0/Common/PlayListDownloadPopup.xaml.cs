@@ -1,0 +1,28 @@
+using Microsoft.Toolkit.Mvvm.Messaging;
+using LanroTor.Helpers;
+using LanroTor.Home.Pages.SearchDownload;
+using LanroTor.Messages;
+
+namespace LanroTor.Home.Pages._0.Common
+{
+    public partial class PlayListDownloadPopup : PopupWindow, IRecipient<ClosePopupMessage>
+    {
+        public PlayListDownloadPopup(string videoUrl)
+        {
+            InitializeComponent();
+
+            (DataContext as PlayListDownloadPopupViewModel).VideoUrl = videoUrl;
+
+            WeakReferenceMessenger.Default.RegisterAll(this);
+        }
+
+        public void Receive(ClosePopupMessage message)
+        {
+            // Closes only when the message names this popup type, leaving other open popups alone.
+            if (message.PopupType == typeof(PlayListDownloadPopup))
+            {
+                Close();
+            }
+        }
+    }
+}

@@ -1,0 +1,13 @@
+using Microsoft.Toolkit.Mvvm.Messaging.Messages;
+using System;
+
+namespace LanroTor.Messages;
+
+/// <summary>
+/// The reply is a (bool, DateTime?) pair for the property named in DontShowPropertyName; the
+/// DateTime part may be null.
+/// </summary>
+public class GetDontShowPropertyMessage : RequestMessage<(bool, DateTime?)>
+{
+    public string DontShowPropertyName { get; set; }
+}

@@ -1,0 +1,8 @@
+namespace LanroTor.Messages;
+
+/// <summary>
+/// Carries no data; receiving this type is the whole signal.
+/// </summary>
+public class RemoveAllDownloadRecordsMessage
+{
+}

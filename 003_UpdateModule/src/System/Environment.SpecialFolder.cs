@@ -1,0 +1,7 @@
+namespace System
+{
+    internal class SpecialFolder
+    {
+        public static Environment.SpecialFolder UserProfile { get; internal set; }
+    }
+}

@@ -1,0 +1,13 @@
+using System.Windows.Forms;
+
+namespace UpdateModule
+{
+    public class UpdateTreeNode : TreeNode
+    {
+        public UpdateSponsorMod sponsorMod;
+        public UpdateTreeNode()
+        {
+            sponsorMod = new UpdateSponsorMod();
+        }
+    }
+}
