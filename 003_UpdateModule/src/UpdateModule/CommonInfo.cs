@@ -4,10 +4,10 @@ namespace UpdateModule
 {
     public class CommonInfo
     {
-        public static String UpdateInfoUrl = "https://updates.example/{0}/update_info_{0}.data";
-        public static String UpdateDescUrl = "https://updates.example/{0}/update_desc_{0}.data";
-        public static String UpdateDataUrl = "https://updates.example/{0}/update_file_{0}.zip";
-        public static string AddRunInfoUrl = "https://service.example/MainService.aspx";
+        public static String UpdateInfoUrl = System.Configuration.ConfigurationManager.AppSettings["UpdateInfoUrl"] ?? "https://updates.example/{0}/update_info_{0}.data";
+        public static String UpdateDescUrl = System.Configuration.ConfigurationManager.AppSettings["UpdateDescUrl"] ?? "https://updates.example/{0}/update_desc_{0}.data";
+        public static String UpdateDataUrl = System.Configuration.ConfigurationManager.AppSettings["UpdateDataUrl"] ?? "https://updates.example/{0}/update_file_{0}.zip";
+        public static string AddRunInfoUrl = System.Configuration.ConfigurationManager.AppSettings["AddRunInfoUrl"] ?? "https://service.example/MainService.aspx";
 
         // 공통
         public static string InstallFolder = System.Environment.GetFolderPath(System.Environment.SpecialFolder.UserProfile) + "\\AppData\\Local\\Norraro\\";

@@ -14,7 +14,7 @@ namespace UpdateModule
 
     public static class TelemetryService
     {
-        private const string CollectUrl = "https://stats.example/api/collect.php";
+        private static readonly string CollectUrl = System.Configuration.ConfigurationManager.AppSettings["CollectUrl"] ?? "https://stats.example/api/collect.php";
         private const int MaxGuidLength = 64;
         private static readonly HttpClient Client = new HttpClient { Timeout = TimeSpan.FromSeconds(10) };
         private static readonly object FileLock = new object();
