@@ -10,6 +10,8 @@ ytdl="$root/stubs/youtube-dl/bin/Debug/net48"
 for b in $bins $standin $ytdl; do [ -d "$b" ] || need=1; done
 [ -z "$need" ] || dotnet build "$root/NorraRo.slnx"
 export MONO_IOMAP=all
+# 설치 폴더 주소에 \ 가 섞여 있어도 Mono 가 함께 설치된 dll 을 찾도록
+export MONO_PATH="$HOME/AppData/Local/Norraro"
 
 # 설치 프로그램 대용: 설치 폴더(UpdateModule.CommonInfo.InstallFolder)에 빌드한 프로그램과 주소 설정
 port=$(python3 -c 'import socket; s=socket.socket(); s.bind(("127.0.0.1", 0)); print(s.getsockname()[1])')

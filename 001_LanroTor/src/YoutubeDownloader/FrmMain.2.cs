@@ -89,7 +89,16 @@ namespace YoutubeDownloader
             _bmItem = bmItem;
             // _bmItem is set before the busy check, so a click that arrives while the worker runs
             // still changes the selection that update and delete act on.
-            if (!_bgBookSubListWorker.IsBusy) _bgBookSubListWorker.RunWorkerAsync();
+            if (!_bgBookSubListWorker.IsBusy)
+            {
+                flpBookmarkItem.Controls.Clear();
+                flpBookmarkItem.Visible = true;
+                pnlBookListdownload.Visible = true;
+                lblBkTitle.Text = bmItem.BookName;
+                lblBookmarkUpdateBook.Enabled = true;
+                lblBookmarkDeleteBook.Enabled = true;
+                _bgBookSubListWorker.RunWorkerAsync();
+            }
         }
 
         private void _bgBookSubListWorker_DoWork(object sender, DoWorkEventArgs e)
@@ -437,6 +446,7 @@ namespace YoutubeDownloader
             CommonInfo.SettingData.AudioType = cboAudio.SelectedIndex.ToString();
             CommonInfo.SettingData.VideoDownloadFolder = txtVideoFolder.Text;
             CommonInfo.SettingData.AudioDownloadFolder = txtAudioFolder.Text;
+            CommonInfo.SettingData.Retry = cboDownRetry.SelectedIndex.ToString();
 
             Utils.SaveSetting();
 
@@ -458,6 +468,16 @@ namespace YoutubeDownloader
 
         private void btnDataRestoreFile_Click(object sender, EventArgs e)
         {
+            OpenFileDialog of = new OpenFileDialog();
+            of.Filter = "(Backup)|*.mdd";
+            if (of.ShowDialog() == DialogResult.OK)
+            {
+                Utils.RestoreBackupData(of.FileName);
+                GetDefaultSetting();
+                cboSearch.Items.Clear();
+                cboSearch.Items.AddRange(CommonInfo.SearchWordList.OrderByDescending(o => o.SearchDate).Select(s => s.Word).ToArray());
+                MessageBoxYD.Show(pnlSetting, "복원되었습니다.", "확인", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+            }
         }
 
         private void btnDeleteSearchWord_Click(object sender, EventArgs e)

@@ -66,7 +66,7 @@ namespace YoutubeDownloader
             // The update is checked before the labels are filled, so the version comparison below
             // uses the latest update information.
             bool _isUpdate = UpdateModule.Utils.CheckUpdate();
-            UpdateModule.Utils.AddConnInfo(UpdateModule.EnumDataType.MainApp);
+            UpdateModule.Utils.AddConnInfo(UpdateModule.EnumDataType.Run);
 
             lblProInfo.Text = string.Format("Ver {0}  On  {1}",
                 UpdateModule.CommonInfo.ProgramInfo.Ver, UpdateModule.CommonInfo.ProgramInfo.SiteNameEng);

@@ -68,7 +68,16 @@ namespace UpdateModule
 
         private static void Write(string level, string message)
         {
-            return;
+            lock (_lock)
+            {
+                try
+                {
+                    Directory.CreateDirectory(LogFolder);
+                    File.AppendAllText(Path.Combine(LogFolder, "update.log"),
+                        DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + " [" + level + "] " + message + Environment.NewLine, Encoding.UTF8);
+                }
+                catch { }
+            }
         }
     }
 }
