@@ -248,14 +248,13 @@ namespace YoutubeDownloader
             this.pnlIntro.Controls.Add(this.pbSearch);
             // flpMain
             this.flpMain.Location = new System.Drawing.Point(8, 60);
-            this.flpMain.Size = new System.Drawing.Size(390, 520);
+            this.flpMain.Size = new System.Drawing.Size(390, 480);
             this.flpMain.AutoScroll = true;
             this.flpMain.Visible = false;
             this.tpSearch.Controls.Add(this.flpMain);
             // pnlMoreView
-            this.pnlMoreView.Location = new System.Drawing.Point(8, 584);
+            this.pnlMoreView.Location = new System.Drawing.Point(8, 544);
             this.pnlMoreView.Size = new System.Drawing.Size(390, 36);
-            this.pnlMoreView.Visible = false;
             this.tpSearch.Controls.Add(this.pnlMoreView);
             // btnMoreView
             this.btnMoreView.Text = "더보기";
@@ -644,6 +643,8 @@ namespace YoutubeDownloader
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "NorraRo (Youtube Downloader)";
             this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.FrmMain_FormClosing);
+            // Mono: 작업 스레드의 Invoke 로 보이게 되는 pnlMoreView 는 보이는 채로 핸들을 만든 뒤 숨긴다
+            this.Shown += (s, e) => this.pnlMoreView.Visible = false;
             this.ResumeLayout(false);
         }
 
