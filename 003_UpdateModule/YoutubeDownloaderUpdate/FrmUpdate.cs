@@ -17,18 +17,6 @@ namespace YoutubeDownloaderUpdate
 
         private void FrmUpdate_Load(object sender, EventArgs e)
         {
-            try
-            {
-                Utils.InitUpdate();
-                Updater.DownloadFileWithDetailedLogging(CommonInfo.UpdateDescUrlEx, CommonInfo.UpdateDescFileFull);
-                Utils.LoadUpdateDesc();
-            }
-            catch (Exception ex)
-            {
-                MessageBox.Show(this, "업데이트 정보를 가져오지 못했습니다.\r\n" + ex.Message, "오류", MessageBoxButtons.OK, MessageBoxIcon.Error);
-                this.Close();
-                return;
-            }
             lblCurVer.Text = "현재 버전 : " + CommonInfo.ProgramInfo.Ver;
             lblNewVer.Text = "새 버전 : " + CommonInfo.UpdateInfo.Ver;
             txtDesc.Text = CommonInfo.UpdateDesc;
