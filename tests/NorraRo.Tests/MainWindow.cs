@@ -88,6 +88,13 @@ namespace NorraRo.Tests
             }
         }
 
+        // 창의 작업 스레드가 모두 끝날 때까지 (바쁜 동안 온 요청은 버려진다)
+        public void Idle()
+        {
+            var workers = new[] { "_bgWorker", "_bgBookListWorker", "_bgBookSubListWorker", "_bgDownListWorker" }.Select(n => Get<System.ComponentModel.BackgroundWorker>(n));
+            Pump(() => workers.All(b => !b.IsBusy));
+        }
+
         public void Call(string handler, object sender = null, EventArgs e = null)
         {
             typeof(FrmMain).GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(Frm, new[] { sender ?? Frm, e ?? EventArgs.Empty });
