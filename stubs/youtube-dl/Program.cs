@@ -29,6 +29,20 @@ namespace YoutubeDlStandIn
             var uri = new Uri(url);
             string media = uri.GetLeftPart(UriPartial.Authority) + "/media/" + id + "/" + format;
             Console.WriteLine("[youtube] " + id + ": Downloading webpage");
+            try
+            {
+                using (var client = new WebClient())
+                    client.DownloadString(url);
+            }
+            catch (WebException ex)
+            {
+                var resp = ex.Response as HttpWebResponse;
+                if (resp != null && resp.StatusCode == HttpStatusCode.NotFound)
+                {
+                    Console.WriteLine("ERROR: " + id + ": Video unavailable");
+                    return 1;
+                }
+            }
             for (int attempt = 0; ; attempt++)
             {
                 try
