@@ -108,30 +108,14 @@ namespace YoutubeEngine
             }
         }
 
-        //리스트 아이템 변환
+        //리스트 아이템 변환 (같은 이름의 항목만 옮겨진다)
         public static YoutubeItemMod YtItemBkToYtItem(YoutubeItembkMod item)
         {
-            YoutubeItemMod yt = new YoutubeItemMod();
-            yt.ItemID = item.ItemID;
-            yt.ThumbJpg = item.ThumbJpg;
-            yt.VideoTime = item.VideoTime;
-            yt.Title = item.Title;
-            yt.Creater = item.Creater;
-            yt.UploadDate = item.UploadDate;
-            yt.ViewCount = item.ViewCount;
-            return yt;
+            return JsonConvert.DeserializeObject<YoutubeItemMod>(JsonConvert.SerializeObject(item));
         }
         public static YoutubeItembkMod YtItemToYtItemBk(YoutubeItemMod item)
         {
-            YoutubeItembkMod bk = new YoutubeItembkMod();
-            bk.ItemID = item.ItemID;
-            bk.ThumbJpg = item.ThumbJpg;
-            bk.VideoTime = item.VideoTime;
-            bk.Title = item.Title;
-            bk.Creater = item.Creater;
-            bk.UploadDate = item.UploadDate;
-            bk.ViewCount = item.ViewCount;
-            return bk;
+            return JsonConvert.DeserializeObject<YoutubeItembkMod>(JsonConvert.SerializeObject(item));
         }
     }
 }
