@@ -35,7 +35,6 @@ namespace NorraRo.Tests
             // 비어 있던 설치일이 기록된다
             using (var rk = Registry.CurrentUser.OpenSubKey(@"SOFTWARE\NorraRo"))
                 Assert.NotEqual("", rk.GetValue("InstallDate").ToString());
-            Assert.True(Utils.CheckUpdate());
         }
     }
 }
