@@ -147,7 +147,16 @@ public static class Updater
             {
                 if (File.Exists(backup)) TryDeleteFileSilent(backup);
                 File.Move(targetExePath, backup);
-                File.Copy(newExePath, targetExePath);
+                try
+                {
+                    File.Copy(newExePath, targetExePath);
+                }
+                catch
+                {
+                    // 복사에 실패하면 백업해 둔 원래 파일을 되돌린다
+                    File.Copy(backup, targetExePath, true);
+                    throw;
+                }
                 TryDeleteFileSilent(backup);
                 Log("ReplaceExeAfterExit: 폴백 복사 성공. 대상: " + targetExePath);
                 return true;
@@ -202,6 +211,7 @@ public static class Updater
                 if (!task.Wait(timeoutMs))
                 {
                     Log(string.Format("DownloadFileWithDetailedLogging: 타임아웃({0}ms) 발생: {1}", timeoutMs, url));
+                    client.CancelAsync();
                     try
                     {
                         if (File.Exists(destinationPath)) File.Delete(destinationPath);
@@ -257,7 +267,7 @@ public static class Updater
         if (string.IsNullOrWhiteSpace(path) || !File.Exists(path)) return false;
         try
         {
-            using (FileStream fs = File.Open(path, FileMode.Open, FileAccess.ReadWrite, FileShare.None))
+            using (FileStream fs = File.Open(path, FileMode.Open, FileAccess.Read, FileShare.None))
             {
                 fs.Close();
             }

@@ -45,6 +45,18 @@ namespace NorraRo.Tests
             Utils.RunNorraroUpdate(true).Wait();
             Assert.Equal("new build", File.ReadAllText(Path.Combine(_dir, "NorraRo.txt")));
             Assert.False(File.Exists(CommonInfo.UpdateDataFileFull));
+
+            // 폴더 항목이 든 zip
+            string zip = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".zip");
+            using (var archive = ZipFile.Open(zip, ZipArchiveMode.Create))
+            {
+                archive.CreateEntry("sub/");
+                using (var w = new StreamWriter(archive.CreateEntry("sub/a.txt").Open()))
+                    w.Write("a");
+            }
+            CommonInfo.UpdateDataUrlEx = new Uri(zip).AbsoluteUri;
+            Utils.RunNorraroUpdate(true).Wait();
+            Assert.Equal("a", File.ReadAllText(Path.Combine(_dir, "sub", "a.txt")));
         }
 
         [Fact]
@@ -111,6 +123,13 @@ namespace NorraRo.Tests
             Assert.True(Updater.ReplaceExeAfterExit(target, fresh, 1000));
             Assert.Equal("new", File.ReadAllText(target));
             Assert.False(Updater.ReplaceExeAfterExit(target, Path.Combine(_dir, "none.exe"), 1000));
+            // 다른 드라이브의 새 파일을 다른 프로그램이 쥐고 있어 복사가 안 되어도 원래 파일은 남는다
+            string held = Path.Combine("/dev/shm", Guid.NewGuid().ToString("N") + ".exe");
+            File.WriteAllText(held, "newer");
+            using (File.Open(held, FileMode.Open, FileAccess.Read, FileShare.None))
+                Updater.ReplaceExeAfterExit(target, held, 1000);
+            File.Delete(held);
+            Assert.True(File.Exists(target));
 
             string desc = Path.Combine(_dir, "sub", "desc.data");
             Assert.True(Updater.DownloadFileWithDetailedLogging(StandIn.Host + "/update/norraro/update_desc_norraro.data", desc));

@@ -98,27 +98,31 @@ namespace UpdateModule
         //레지스트리에 저장
         public static void LoadProgramInfo()
         {
-            RegistryKey rk = Registry.CurrentUser.OpenSubKey(@"SOFTWARE\NorraRo", true);
-            CommonInfo.ProgramInfo.SiteNameKor = rk.GetValue("SiteNameKor").ToString();
-            CommonInfo.ProgramInfo.SiteNameEng = rk.GetValue("SiteNameEng").ToString();
-            CommonInfo.ProgramInfo.Ver = rk.GetValue("Ver").ToString();
-            CommonInfo.ProgramInfo.AutoUpdate = rk.GetValue("AutoUpdateByUser").ToString();
-            if (rk.GetValue("InstallDate").ToString() == "")
+            using (RegistryKey rk = Registry.CurrentUser.OpenSubKey(@"SOFTWARE\NorraRo", true))
             {
-                CommonInfo.ProgramInfo.InstallDate = System.DateTime.Now;
-                rk.SetValue("InstallDate", CommonInfo.ProgramInfo.InstallDate.ToString("yyyy-MM-dd HH:mm:ss"));
+                CommonInfo.ProgramInfo.SiteNameKor = rk.GetValue("SiteNameKor").ToString();
+                CommonInfo.ProgramInfo.SiteNameEng = rk.GetValue("SiteNameEng").ToString();
+                CommonInfo.ProgramInfo.Ver = rk.GetValue("Ver").ToString();
+                CommonInfo.ProgramInfo.AutoUpdate = rk.GetValue("AutoUpdateByUser").ToString();
+                if (rk.GetValue("InstallDate").ToString() == "")
+                {
+                    CommonInfo.ProgramInfo.InstallDate = System.DateTime.Now;
+                    rk.SetValue("InstallDate", CommonInfo.ProgramInfo.InstallDate.ToString("yyyy-MM-dd HH:mm:ss"));
+                }
+                else
+                    CommonInfo.ProgramInfo.InstallDate = Convert.ToDateTime(rk.GetValue("InstallDate").ToString());
             }
-            else
-                CommonInfo.ProgramInfo.InstallDate = Convert.ToDateTime(rk.GetValue("InstallDate").ToString());
         }
         public static void SaveProgramInfo()
         {
-            RegistryKey rk = Registry.CurrentUser.OpenSubKey(@"SOFTWARE\NorraRo", true);
-            rk.SetValue("SiteNameKor", CommonInfo.ProgramInfo.SiteNameKor);
-            rk.SetValue("SiteNameEng", CommonInfo.ProgramInfo.SiteNameEng);
-            rk.SetValue("Ver", CommonInfo.ProgramInfo.Ver);
-            rk.SetValue("AutoUpdateByUser", CommonInfo.ProgramInfo.AutoUpdate);
-            rk.SetValue("InstallDate", CommonInfo.ProgramInfo.InstallDate.ToString("yyyy-MM-dd HH:mm:ss"));
+            using (RegistryKey rk = Registry.CurrentUser.OpenSubKey(@"SOFTWARE\NorraRo", true))
+            {
+                rk.SetValue("SiteNameKor", CommonInfo.ProgramInfo.SiteNameKor);
+                rk.SetValue("SiteNameEng", CommonInfo.ProgramInfo.SiteNameEng);
+                rk.SetValue("Ver", CommonInfo.ProgramInfo.Ver);
+                rk.SetValue("AutoUpdateByUser", CommonInfo.ProgramInfo.AutoUpdate);
+                rk.SetValue("InstallDate", CommonInfo.ProgramInfo.InstallDate.ToString("yyyy-MM-dd HH:mm:ss"));
+            }
         }
 
         //네트워크에서 최신 버젼 정보 Load
@@ -151,7 +155,7 @@ namespace UpdateModule
         }
         public static void SaveUpdateInfo()
         {
-            WriteFile(JsonConvert.SerializeObject(CommonInfo.UpdateInfo), CommonInfo.UpdateInfoFile);
+            WriteFile(JsonConvert.SerializeObject(CommonInfo.UpdateInfo), CommonInfo.UpdateInfoFileFull);
         }
 
         //파일저장
@@ -266,6 +270,9 @@ namespace UpdateModule
                                 Directory.CreateDirectory(dir);
                             }
 
+                            // 폴더 항목은 폴더만 만든다
+                            if (entry.Name == "")
+                                continue;
                             entry.ExtractToFile(target, true);
                         }
                         catch (PathTooLongException)
@@ -335,7 +342,8 @@ namespace UpdateModule
                     else
                         localFolder = sponsorMod.LocalFolder;
 
-                    string lastPath = sponsorMod.UpdateFileUrl.Split('/').Last();
+                    // 받을 파일은 주소의 마지막 이름으로, localFolder 안에 둔다
+                    string lastPath = sponsorMod.UpdateFileUrl.Split('/', '\\').Last();
                     String downloadFile = Path.Combine(localFolder, lastPath);
                     if (!Directory.Exists(localFolder))
                     {
@@ -352,6 +360,7 @@ namespace UpdateModule
                     }
                     catch (Exception e)
                     {
+                        UpdateLog.Error("UpdateSponsor 실행 실패: " + downloadFile, e);
                     }
 
                     System.Threading.Thread.Sleep(1000);
