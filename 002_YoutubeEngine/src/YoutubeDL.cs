@@ -39,6 +39,8 @@ namespace YoutubeEngine
                     break;
                 sb.AppendLine(output);
             }
+            youtubeDL.WaitForExit();
+            youtubeDL.Dispose();
             return sb.ToString();
         }
 
@@ -70,6 +72,8 @@ namespace YoutubeEngine
                 Thread.Sleep(50);
                 Console.WriteLine(output);
             }
+            youtubeDL.WaitForExit();
+            youtubeDL.Dispose();
 
             // Returns "Done" whatever the tool's exit result.
             return "Done";

@@ -144,6 +144,7 @@ namespace YoutubeEngine
                 Stream s = webclient.OpenRead(url);
                 StreamReader streamReader = new StreamReader(s, nwEncoding);
                 string strHtml = streamReader.ReadToEnd();
+                streamReader.Close();
                 if (String.IsNullOrEmpty(strHtml)) return null;
                 if (!isSimple)
                 {
@@ -195,8 +196,8 @@ namespace YoutubeEngine
                 }
                 returnValue.DownLoadInfoList = downloadList;
                 // Needs "?v=" in the URL; otherwise the index throws and the whole method returns
-                // null.
-                returnValue.ItemID = url.Split(new string[] { "?v=" }, StringSplitOptions.RemoveEmptyEntries)[1];
+                // null. Parameters after the id (such as "&t=10") are not part of it.
+                returnValue.ItemID = url.Split(new string[] { "?v=" }, StringSplitOptions.RemoveEmptyEntries)[1].Split('&')[0];
                 returnValue.ThumbJpg = String.Format(CommonInfo.YoutubeImageURL, returnValue.ItemID);
 
                 string strJson= strHtml.Replace("\\\\\\\"", "'").Replace("\\\\\\\"\\\"", "'\"").Replace("\\\"", "\"").Replace("\\\\/", "/");
@@ -214,7 +215,7 @@ namespace YoutubeEngine
                 {
                     // The "###,###" format groups thousands, e.g. 1234567 becomes "1,234,567";
                     // zero views yields an empty string because no digit is mandatory.
-                    returnValue.ViewCount = Convert.ToInt32(jo2.SelectToken("viewCount")).ToString("###,###");
+                    returnValue.ViewCount = Convert.ToInt64(jo2.SelectToken("viewCount")).ToString("###,###");
                     returnValue.UploadDate = jo2.SelectToken("publishDate").ToString();
                 }
                 catch (Exception ex)

@@ -57,6 +57,8 @@ namespace NorraRo.Tests
             var simple = search.GetOneFromUrl(StandIn.Host + "/www.youtube.com/watch?v=dOg01Oo5p6q", true);
             Assert.Equal("Dog park day", simple.Title);
             Assert.Empty(simple.DownLoadInfoList);
+            // 주소의 id 뒤 매개변수는 id 가 아니다
+            Assert.Equal("dOg01Oo5p6q", search.GetOneFromUrl(StandIn.Host + "/www.youtube.com/watch?v=dOg01Oo5p6q&t=10", true).ItemID);
             Assert.Null(search.GetOneFromUrl("nosuchvideo"));
         }
     }
