@@ -53,10 +53,26 @@ namespace NorraRo.Tests
                 Assert.Equal(3, flp.Controls.Count);
                 Assert.Equal("cat", CommonInfo.SearchWordList.Single().Word);
 
+                // 검색 중에 새로 검색하면 앞 검색은 멈추고 새 단어의 결과만 남는다
+                w.Get<ComboBox>("cboSearch").Text = "cat";
+                w.Call("cboSearch_SelectedIndexChanged");
+                w.Pump(() => flp.Controls.Count > 0);
+                w.Get<ComboBox>("cboSearch").Text = "dog";
+                w.Call("cboSearch_SelectedIndexChanged");
+                w.Idle();
+                Assert.Equal(3, flp.Controls.Count);
+                Assert.All(flp.Controls.Cast<Control>(), c => Assert.Contains("dog", Get<Label>(c, "lblTitle").Text.ToLower()));
+
                 w.Answer(f => Reply(f, DialogResult.OK));
                 w.Get<ComboBox>("cboSearch").Text = "";
                 w.Call("lblSearch_Click");
                 Assert.Equal(new[] { "검색어를 입력하세요." }, w.Boxes);
+
+                // 결과를 받지 못하면 알린다
+                w.Get<ComboBox>("cboSearch").Text = "zebra";
+                w.Call("cboSearch_SelectedIndexChanged");
+                w.Pump(() => w.Boxes.Count > 1);
+                Assert.Equal("검색 결과를 가져오지 못했습니다.", w.Boxes.Last());
             }
         }
 

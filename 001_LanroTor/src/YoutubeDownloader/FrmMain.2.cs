@@ -159,7 +159,7 @@ namespace YoutubeDownloader
             {
                 // The running-process count is re-read before each item, so items reached while
                 // three or more processes run are skipped in this pass, not queued for later.
-                int downLoadCnt = Process.GetProcessesByName("youtube-dl.exe").Count();
+                int downLoadCnt = Process.GetProcessesByName("youtube-dl").Count();
                 if (downLoadCnt < 3)
                 {
                     if (c is UCBookmarkItem)
@@ -168,6 +168,7 @@ namespace YoutubeDownloader
                         uc.StartDownLoad(rdoBookmarkVideo.Checked);
                     }
                 }
+                else CommonInfo.ListItemCount--;
             }
         }
 

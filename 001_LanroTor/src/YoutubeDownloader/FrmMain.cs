@@ -18,6 +18,7 @@ namespace YoutubeDownloader
         System.ComponentModel.BackgroundWorker _bgBookSubListWorker = null;
         System.ComponentModel.BackgroundWorker _bgDownListWorker = null;
         int _pageCnt = 0;
+        bool _isSearchAgain = false;
         ChromiumWebBrowser _preViewBrowser;
         ChromiumWebBrowser _webDownBrowser;
         private string _bookSortGb = "";
@@ -86,6 +87,8 @@ namespace YoutubeDownloader
             _ytSearch = new YoutubeSearch();
             _bgWorker = new System.ComponentModel.BackgroundWorker();
             _bgWorker.DoWork += _bgWorker_DoWork;
+            _bgWorker.RunWorkerCompleted += _bgWorker_RunWorkerCompleted;
+            _bgWorker.WorkerSupportsCancellation = true;
 
             _bgBookListWorker = new System.ComponentModel.BackgroundWorker();
             _bgBookListWorker.DoWork += _bgBookListWorker_DoWork;
@@ -325,9 +328,14 @@ namespace YoutubeDownloader
 
             //검색시작
             flpMain.Controls.Clear();            
-            // A search started while the worker is still busy clears the list but starts no new
-            // run, so the results of the earlier run are what fill it.
+            // A search started while the worker is still busy cancels the earlier run, and the new
+            // run starts when that one ends (_bgWorker_RunWorkerCompleted).
             if (!_bgWorker.IsBusy) _bgWorker.RunWorkerAsync();
+            else
+            {
+                _isSearchAgain = true;
+                _bgWorker.CancelAsync();
+            }
         }
         private void txtSearch_KeyPress(object sender, KeyPressEventArgs e)
         {
@@ -374,6 +382,12 @@ namespace YoutubeDownloader
                 if (ytItems != null)
                     break;
             }
+            //5번 모두 실패
+            if (ytItems == null)
+            {
+                e.Result = false;
+                return;
+            }
 
             #region 프로그레스바 초기화
             // The maximum is the item count plus one because progressCounter starts at 1 and is
@@ -388,6 +402,8 @@ namespace YoutubeDownloader
 
             foreach (YoutubeItemMod item in ytItems)
             {
+                if (_bgWorker.CancellationPending)
+                    return;
                 UCSearchResult ucResult = new UCSearchResult(item);
                 // The handler captures this loop's item and ucResult, so clicking an image
                 // previews that result, clears the border on every other result and marks only
@@ -433,6 +449,20 @@ namespace YoutubeDownloader
                 {
                     pnlMoreView.Visible = true;
                 }));
+            }
+        }
+        void _bgWorker_RunWorkerCompleted(object sender, System.ComponentModel.RunWorkerCompletedEventArgs e)
+        {
+            //검색 중에 새로 검색하면 새 검색어로 다시 시작
+            if (_isSearchAgain)
+            {
+                _isSearchAgain = false;
+                flpMain.Controls.Clear();
+                _bgWorker.RunWorkerAsync();
+            }
+            else if (e.Error == null && e.Result is false)
+            {
+                MessageBoxYD.Show(pnlIntro, "검색 결과를 가져오지 못했습니다.", "확인", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
         #endregion 검색 & 리스트 작성
