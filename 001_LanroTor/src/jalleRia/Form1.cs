@@ -216,7 +216,10 @@ namespace jalleRia
         // 북마크 폴더 일괄 다운로드
         private async void lblDownloadAll_Click(object sender, EventArgs e)
         {
-            // The watcher below ends when CommonInfo.DoneCount reaches this card count.
+            // An empty list has nothing to download.
+            if (_selectBookMarkitem.YoutubeItembkList.Count < 1) return;
+            // The watcher below ends when CommonInfo.DoneCount reaches this card count, less the
+            // cards the first pass skips.
             CommonInfo.ListItemCount = panelBookMarkDetail.Controls.Count;
             // Reads the first item's ItemID, so the selected list must hold at least one item.
             FrmBookmarkDownloadMsg form = new FrmBookmarkDownloadMsg(rdoBookmarkVideo.Checked, _selectBookMarkitem.BookName, panelBookMarkDetail.Controls.Count, _selectBookMarkitem.YoutubeItembkList[0].ItemID);
@@ -226,7 +229,7 @@ namespace jalleRia
             {
                 // A card starts only while fewer than three such processes are running. Cards
                 // reached at or above that count are skipped in this pass, not queued.
-                Process[] youtube_dl_List = Process.GetProcessesByName("youtube-dl.exe");
+                Process[] youtube_dl_List = Process.GetProcessesByName("youtube-dl");
                 if (youtube_dl_List.Count() < 3)
                 {
                     UCBookmarkItem ucDown = ctrl as UCBookmarkItem;
@@ -236,6 +239,7 @@ namespace jalleRia
                         ucDown.StartDownLoad(rdoBookmarkVideo.Checked);
                     }
                 }
+                else CommonInfo.ListItemCount--;
             }
 
            // Polling runs on a pool thread every 100 ms so the UI thread stays free. The prompt
@@ -261,6 +265,11 @@ namespace jalleRia
                                 MessageBoxButtons.OKCancel, MessageBoxIcon.Asterisk);
                                 if (dialogResult == DialogResult.OK)
                                 {
+                                    // 다시 받는 것만 새로 센다
+                                    CommonInfo.ListItemCount = 0;
+                                    CommonInfo.SuccessCount = 0;
+                                    CommonInfo.ErrorCount = 0;
+                                    CommonInfo.DoneCount = 0;
                                     foreach (Control ctrl in panelBookMarkDetail.Controls)
                                     {
                                         Process[] youtube_dl_List = Process.GetProcessesByName("youtube-dl.exe");
@@ -268,15 +277,20 @@ namespace jalleRia
 
                                         if (ucDown != null)
                                         {
-                                            if (ucDown._isSuccessDownload == false) ucDown.StartDownLoad(rdoBookmarkVideo.Checked);
+                                            if (ucDown._isSuccessDownload == false)
+                                            {
+                                                CommonInfo.ListItemCount++;
+                                                ucDown.StartDownLoad(rdoBookmarkVideo.Checked);
+                                            }
                                         }
                                     }
                                 }
+                                else isEnd = false;
                             }));
                         }
-                        // The watcher stops after this single prompt, so retried downloads are not
-                        // awaited here.
-                        isEnd = false;
+                        // The watcher goes on while the retried downloads run, and stops once a
+                        // pass ends with no failure or the prompt is cancelled.
+                        else isEnd = false;
                     }
                     await Task.Delay(100);
                 }
@@ -301,8 +315,11 @@ namespace jalleRia
         /// </summary>
         /// <param name="vGb">뷰 구분</param>
         /// <param name="sGb">정렬 구분</param>
+        private int _downloadBindCount = 0;
         private async void DownloadBindingList(string vGb = "all", string sGb = "last")
         {
+            // A newer call started during DoEvents below ends this one.
+            int bindCount = ++_downloadBindCount;
             // Stored so the sort radios can keep the current view and the view buttons can keep
             // the current sort.
             _downloadViewGb = vGb;
@@ -398,6 +415,7 @@ namespace jalleRia
                  // Lets the form repaint while cards are added, and also lets other events run in
                  // the middle of this loop.
                  Application.DoEvents();
+                 if (bindCount != _downloadBindCount) return;
             }
         }
 

@@ -7,7 +7,7 @@ namespace LanroTor.Messages;
 /// The reply is a (bool, DateTime?) pair for the property named in DontShowPropertyName; the
 /// DateTime part may be null.
 /// </summary>
-public class GetDontShowPropertyMessage : RequestMessage<(bool, DateTime?)>
+public class GetDontShowPropertyMessage : RequestMessage<(bool DontShow, DateTime? ReShowDateTime)>
 {
     public string DontShowPropertyName { get; set; }
 }

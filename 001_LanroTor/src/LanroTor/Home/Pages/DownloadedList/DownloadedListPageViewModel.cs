@@ -219,8 +219,8 @@ namespace LanroTor.Home.Pages.DownloadedList
                     if (MessageBox.Show("선택된 항목을 리스트에서 삭제하시겠습니까?", "삭제확인",
                             MessageBoxButton.YesNo, MessageBoxImage.Question) == MessageBoxResult.Yes)
                     {
-                        DeleteRecord(_selectedDownloadRecord);
-                        MessageBox.Show("삭제되었습니다.", "확인", MessageBoxButton.OK, MessageBoxImage.Information);
+                        if (DeleteRecord(_selectedDownloadRecord))
+                            MessageBox.Show("삭제되었습니다.", "확인", MessageBoxButton.OK, MessageBoxImage.Information);
                     }
                 }, () => true);
             }
@@ -228,9 +228,9 @@ namespace LanroTor.Home.Pages.DownloadedList
 
         /// <summary>
         /// Tries the remove, save and reload up to three times. The first two failures retry
-        /// silently, and the third shows the error and stops. A success ends the loop at the break.
+        /// silently, and the third shows the error and returns false. A success returns true.
         /// </summary>
-        private void DeleteRecord(DownloadRecord downloadRecord)
+        private bool DeleteRecord(DownloadRecord downloadRecord)
         {
             var count = 0;
             while (true)
@@ -248,11 +248,12 @@ namespace LanroTor.Home.Pages.DownloadedList
                     {
                         MessageBox.Show($"항목 삭제를 실패하였습니다.\n다시 삭제 시도해주세요. {e}",
                             "삭제 실패", MessageBoxButton.OK, MessageBoxImage.Warning);
+                        return false;
                     }
                     else { continue; }
                 }
-                // Reached after a success or after the third failure, so the loop always ends.
-                break;
+                // Reached after a success, so the loop always ends.
+                return true;
             }
         }
 
@@ -265,20 +266,31 @@ namespace LanroTor.Home.Pages.DownloadedList
                     if (MessageBox.Show("선택된 파일을 삭제하시겠습니까?", "삭제확인",
                             MessageBoxButton.YesNo, MessageBoxImage.Question) == MessageBoxResult.Yes)
                     {
-                        DeleteFile();
-                        MessageBox.Show("삭제되었습니다.", "확인", MessageBoxButton.OK, MessageBoxImage.Information);
+                        if (DeleteFile())
+                            MessageBox.Show("삭제되었습니다.", "확인", MessageBoxButton.OK, MessageBoxImage.Information);
                     }
                 }, () => true);
             }
         }
 
-        private void DeleteFile()
+        private bool DeleteFile()
         {
             // A missing file is skipped, so deleting it twice does not throw.
             if (File.Exists(_selectedDownloadRecord.Path))
             {
-                File.Delete(_selectedDownloadRecord.Path);
+                try
+                {
+                    File.Delete(_selectedDownloadRecord.Path);
+                }
+                catch (IOException e)
+                {
+                    // 다른 프로그램이 열고 있는 파일
+                    MessageBox.Show($"파일 삭제를 실패하였습니다.\n파일을 닫고 다시 삭제 시도해주세요. {e.Message}",
+                        "삭제 실패", MessageBoxButton.OK, MessageBoxImage.Warning);
+                    return false;
+                }
             }
+            return true;
         }
 
         public RelayCommand DeleteRecordAndFileCommand
@@ -290,12 +302,11 @@ namespace LanroTor.Home.Pages.DownloadedList
                     if (MessageBox.Show("선택된 항목을 모두 삭제하시겠습니까?", "삭제확인",
                             MessageBoxButton.YesNo, MessageBoxImage.Question) == MessageBoxResult.Yes)
                     {
-                        // The record is deleted first and the file after it. DeleteFile still
-                        // reads _selectedDownloadRecord, whose Path stays in memory after the row
-                        // is removed.
-                        DeleteRecord(_selectedDownloadRecord);
-                        DeleteFile();
-                        MessageBox.Show("삭제되었습니다.", "확인", MessageBoxButton.OK, MessageBoxImage.Information);
+                        // The record is deleted first and the file after it, only when the record
+                        // went. DeleteFile still reads _selectedDownloadRecord, whose Path stays in
+                        // memory after the row is removed.
+                        if (DeleteRecord(_selectedDownloadRecord) && DeleteFile())
+                            MessageBox.Show("삭제되었습니다.", "확인", MessageBoxButton.OK, MessageBoxImage.Information);
                     }
                 }, () => true);
             }
