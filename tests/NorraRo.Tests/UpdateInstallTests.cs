@@ -124,7 +124,7 @@ namespace NorraRo.Tests
             Assert.Equal("new", File.ReadAllText(target));
             Assert.False(Updater.ReplaceExeAfterExit(target, Path.Combine(_dir, "none.exe"), 1000));
             // 다른 드라이브의 새 파일을 다른 프로그램이 쥐고 있어 복사가 안 되어도 원래 파일은 남는다
-            string held = Path.Combine("/dev/shm", Guid.NewGuid().ToString("N") + ".exe");
+            string held = Path.Combine(Directory.Exists("/dev/shm") ? "/dev/shm" : _dir, Guid.NewGuid().ToString("N") + ".exe");
             File.WriteAllText(held, "newer");
             using (File.Open(held, FileMode.Open, FileAccess.Read, FileShare.None))
                 Updater.ReplaceExeAfterExit(target, held, 1000);
