@@ -4,7 +4,7 @@
 # 창(과 업데이트 프로그램)이 모두 닫히면 웹 대용을 멈춘다.
 set -e
 root=$(cd "$(dirname "$0")/.." && pwd)
-bins="$root/001_LanroTor/src/YoutubeDownloader/bin/Debug/net48 $root/003_UpdateModule/YoutubeDownloaderUpdate/bin/Debug/net48 $root/003_UpdateModule/YoutubeDownloaderService/bin/Debug/net48"
+bins="$root/YoutubeDownloader/bin/Debug/net48 $root/UpdateModule/YoutubeDownloaderUpdate/bin/Debug/net48 $root/UpdateModule/YoutubeDownloaderService/bin/Debug/net48"
 standin="$root/stubs/WebStandIn/bin/Debug/net48"
 ytdl="$root/stubs/youtube-dl/bin/Debug/net48"
 for b in $bins $standin $ytdl; do [ -d "$b" ] || need=1; done
