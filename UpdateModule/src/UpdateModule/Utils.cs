@@ -13,15 +13,6 @@ using System.Threading.Tasks;
 
 namespace UpdateModule
 {
-    public enum EnumDataType
-    {
-        Setup,
-        Run,
-        Update,
-        Sponsor,
-        Etc
-    }
-
     public class Utils
     {
         //네트워크 init, 프로그램 설치확인
