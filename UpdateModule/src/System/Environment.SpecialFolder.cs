@@ -1,7 +1,0 @@
-namespace System
-{
-    internal class SpecialFolder
-    {
-        public static Environment.SpecialFolder UserProfile { get; internal set; }
-    }
-}
