@@ -83,7 +83,7 @@ namespace YoutubeDownloader
             Directory.CreateDirectory(folder);
             string fileName = string.Concat(item.Title.Split("\\/:*?\"<>|".ToCharArray())) + "." + fmt.FileType;
             string file = Path.Combine(folder, fileName);
-            YoutubeDL.DownYoutueb(string.Format("-f {0} -o \"{1}\" --retries {2} {3}", fmt.FormatCode, file, CommonInfo.SettingData.Retry, string.Format(CommonInfo.YoutubeOneView, item.ItemID)), null, null);
+            YoutubeDL.DownYoutube(string.Format("-f {0} -o \"{1}\" --retries {2} {3}", fmt.FormatCode, file, CommonInfo.SettingData.Retry, string.Format(CommonInfo.YoutubeOneView, item.ItemID)), null, null);
             if (!File.Exists(file)) return false;
 
             lock (CommonInfo.DownloadList)

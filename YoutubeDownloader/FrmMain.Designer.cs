@@ -12,7 +12,7 @@ namespace YoutubeDownloader
             this.lblNav_Home = new System.Windows.Forms.Label();
             this.lblSearchDownload = new System.Windows.Forms.Label();
             this.lblNav_SearchDownload = new System.Windows.Forms.Label();
-            this.lblWebDownlaod = new System.Windows.Forms.Label();
+            this.lblWebDownload = new System.Windows.Forms.Label();
             this.lblNav_WebDownload = new System.Windows.Forms.Label();
             this.lblBookmark = new System.Windows.Forms.Label();
             this.lblNav_Favorites = new System.Windows.Forms.Label();
@@ -65,8 +65,8 @@ namespace YoutubeDownloader
             this.rdoBookmarkAudio = new System.Windows.Forms.RadioButton();
             this.lblDownloadAll = new System.Windows.Forms.Label();
             this.lblOpenFolder = new System.Windows.Forms.Label();
-            this.pnlDownloadWating = new System.Windows.Forms.Panel();
-            this.lblDownloadWating = new System.Windows.Forms.Label();
+            this.pnlDownloadWaiting = new System.Windows.Forms.Panel();
+            this.lblDownloadWaiting = new System.Windows.Forms.Label();
             this.flpBookmarkItem = new System.Windows.Forms.FlowLayoutPanel();
             this.lblAllList = new System.Windows.Forms.Label();
             this.lblVideoList = new System.Windows.Forms.Label();
@@ -138,14 +138,14 @@ namespace YoutubeDownloader
             this.lblNav_SearchDownload.BackColor = System.Drawing.Color.Red;
             this.lblNav_SearchDownload.Visible = false;
             this.pnlMenu.Controls.Add(this.lblNav_SearchDownload);
-            // lblWebDownlaod
-            this.lblWebDownlaod.Text = "웹 다운로드";
-            this.lblWebDownlaod.Location = new System.Drawing.Point(16, 150);
-            this.lblWebDownlaod.Size = new System.Drawing.Size(140, 30);
-            this.lblWebDownlaod.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
-            this.lblWebDownlaod.Cursor = System.Windows.Forms.Cursors.Hand;
-            this.lblWebDownlaod.Click += new System.EventHandler(this.lblWebDownlaod_Click);
-            this.pnlMenu.Controls.Add(this.lblWebDownlaod);
+            // lblWebDownload
+            this.lblWebDownload.Text = "웹 다운로드";
+            this.lblWebDownload.Location = new System.Drawing.Point(16, 150);
+            this.lblWebDownload.Size = new System.Drawing.Size(140, 30);
+            this.lblWebDownload.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            this.lblWebDownload.Cursor = System.Windows.Forms.Cursors.Hand;
+            this.lblWebDownload.Click += new System.EventHandler(this.lblWebDownload_Click);
+            this.pnlMenu.Controls.Add(this.lblWebDownload);
             // lblNav_WebDownload
             this.lblNav_WebDownload.Location = new System.Drawing.Point(0, 150);
             this.lblNav_WebDownload.Size = new System.Drawing.Size(6, 30);
@@ -448,17 +448,17 @@ namespace YoutubeDownloader
             this.lblOpenFolder.Cursor = System.Windows.Forms.Cursors.Hand;
             this.lblOpenFolder.Click += new System.EventHandler(this.lblOpenFolder_Click);
             this.pnlBookListdownload.Controls.Add(this.lblOpenFolder);
-            // pnlDownloadWating
-            this.pnlDownloadWating.Location = new System.Drawing.Point(0, 64);
-            this.pnlDownloadWating.Size = new System.Drawing.Size(562, 24);
-            this.pnlDownloadWating.BackColor = System.Drawing.Color.LightYellow;
-            this.pnlDownloadWating.Visible = false;
-            this.pnlBooklistItem.Controls.Add(this.pnlDownloadWating);
-            // lblDownloadWating
-            this.lblDownloadWating.Text = "다운로드 중입니다...";
-            this.lblDownloadWating.Location = new System.Drawing.Point(4, 4);
-            this.lblDownloadWating.Size = new System.Drawing.Size(300, 18);
-            this.pnlDownloadWating.Controls.Add(this.lblDownloadWating);
+            // pnlDownloadWaiting
+            this.pnlDownloadWaiting.Location = new System.Drawing.Point(0, 64);
+            this.pnlDownloadWaiting.Size = new System.Drawing.Size(562, 24);
+            this.pnlDownloadWaiting.BackColor = System.Drawing.Color.LightYellow;
+            this.pnlDownloadWaiting.Visible = false;
+            this.pnlBooklistItem.Controls.Add(this.pnlDownloadWaiting);
+            // lblDownloadWaiting
+            this.lblDownloadWaiting.Text = "다운로드 중입니다...";
+            this.lblDownloadWaiting.Location = new System.Drawing.Point(4, 4);
+            this.lblDownloadWaiting.Size = new System.Drawing.Size(300, 18);
+            this.pnlDownloadWaiting.Controls.Add(this.lblDownloadWaiting);
             // flpBookmarkItem
             this.flpBookmarkItem.Location = new System.Drawing.Point(0, 92);
             this.flpBookmarkItem.Size = new System.Drawing.Size(562, 520);
@@ -654,7 +654,7 @@ namespace YoutubeDownloader
         private System.Windows.Forms.Label lblNav_Home;
         private System.Windows.Forms.Label lblSearchDownload;
         private System.Windows.Forms.Label lblNav_SearchDownload;
-        private System.Windows.Forms.Label lblWebDownlaod;
+        private System.Windows.Forms.Label lblWebDownload;
         private System.Windows.Forms.Label lblNav_WebDownload;
         private System.Windows.Forms.Label lblBookmark;
         private System.Windows.Forms.Label lblNav_Favorites;
@@ -707,8 +707,8 @@ namespace YoutubeDownloader
         private System.Windows.Forms.RadioButton rdoBookmarkAudio;
         private System.Windows.Forms.Label lblDownloadAll;
         private System.Windows.Forms.Label lblOpenFolder;
-        private System.Windows.Forms.Panel pnlDownloadWating;
-        private System.Windows.Forms.Label lblDownloadWating;
+        private System.Windows.Forms.Panel pnlDownloadWaiting;
+        private System.Windows.Forms.Label lblDownloadWaiting;
         private System.Windows.Forms.FlowLayoutPanel flpBookmarkItem;
         private System.Windows.Forms.Label lblAllList;
         private System.Windows.Forms.Label lblVideoList;

@@ -107,7 +107,7 @@ namespace YoutubeDownloader
             {
                 var yt = Utils.YtItemBkToYtItem(item);
 
-                var ucItem = new UCBookmarkItem(yt, picLoading, flpBookmarkItem, pnlDownloadWating);
+                var ucItem = new UCBookmarkItem(yt, picLoading, flpBookmarkItem, pnlDownloadWaiting);
                 ucItem.RemoveEvent += (ss, ee) =>
                 {
                     if (MessageBoxYD.Show(flpBookmarkItem, "삭제하시겠습니까?", "삭제확인", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
@@ -154,7 +154,7 @@ namespace YoutubeDownloader
             // is shown.
             if (downmsg.ShowDialog() != DialogResult.OK) return;
 
-            pnlDownloadWating.Visible = true;
+            pnlDownloadWaiting.Visible = true;
             foreach (Control c in flpBookmarkItem.Controls)
             {
                 // The running-process count is re-read before each item, so items reached while

@@ -215,7 +215,7 @@ namespace YoutubeDownloader
             tcMain.SelectedIndex = 0;
             SetSelectMenu(EnumMenu.SearchDownload);
         }
-        private void lblWebDownlaod_Click(object sender, EventArgs e)
+        private void lblWebDownload_Click(object sender, EventArgs e)
         {
             WebYoutube(@"https://www.youtube.com/");
         }

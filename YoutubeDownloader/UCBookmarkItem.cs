@@ -16,14 +16,14 @@ namespace YoutubeDownloader
 
         YoutubeItemMod _item;
         PictureBox _picLoading;
-        Panel _pnlDownloadWating;
+        Panel _pnlDownloadWaiting;
 
-        public UCBookmarkItem(YoutubeItemMod item, PictureBox picLoading, FlowLayoutPanel flpParent, Panel pnlDownloadWating)
+        public UCBookmarkItem(YoutubeItemMod item, PictureBox picLoading, FlowLayoutPanel flpParent, Panel pnlDownloadWaiting)
         {
             InitializeComponent();
             _item = item;
             _picLoading = picLoading;
-            _pnlDownloadWating = pnlDownloadWating;
+            _pnlDownloadWaiting = pnlDownloadWaiting;
             picThumb.Image = UCSearchResult.LoadThumb(item.ThumbJpg);
             lblTitle.Text = item.Title;
             lblInfo.Text = string.Format("{0}  |  {1}  |  {2}", item.VideoTime, item.ViewCount, item.UploadDate);
@@ -57,9 +57,9 @@ namespace YoutubeDownloader
                 if (--_running < 1)
                     _picLoading.Visible = false;
                 //전체 다운로드의 마지막 아이템
-                if (_pnlDownloadWating.Visible && ++_doneCount >= CommonInfo.ListItemCount)
+                if (_pnlDownloadWaiting.Visible && ++_doneCount >= CommonInfo.ListItemCount)
                 {
-                    _pnlDownloadWating.Visible = false;
+                    _pnlDownloadWaiting.Visible = false;
                     _doneCount = 0;
                 }
             };

@@ -330,7 +330,7 @@ namespace jalleRia
             Task task = Task.Run(() =>
             {
                 // 파일이 삭제된 항목은 리스트에서 제거
-                List<DownloadFileMod> overlab = new List<DownloadFileMod>();
+                List<DownloadFileMod> deletedItems = new List<DownloadFileMod>();
                 foreach (DownloadFileMod item in CommonInfo.DownloadList)
                 {
                     // The path is folder\BookName\FileName, with the video folder for Kind "video"
@@ -341,12 +341,12 @@ namespace jalleRia
                     else file = $@"{CommonInfo.SettingData.AudioDownloadFolder}\{file}";
                     if (!File.Exists(file))
                     {
-                        overlab.Add(item);
+                        deletedItems.Add(item);
                     }
                 }
                 // Entries whose file is gone leave the shared list here but are not saved by this
                 // method.
-                CommonInfo.DownloadList.RemoveAll(overlab.Contains);
+                CommonInfo.DownloadList.RemoveAll(deletedItems.Contains);
 
                 // 리스트 생성
                 if (_downloadSortGb == "last") _downloadList = CommonInfo.DownloadList.OrderByDescending(o => o.Idx).ToList();

@@ -48,7 +48,7 @@ namespace YoutubeEngine
         /// Runs the downloader and echoes each output line to the console; the labels are not used
         /// here.
         /// </summary>
-        public static string DownYoutueb(string arguments , Label lblInfo01, Label lblInfo02)
+        public static string DownYoutube(string arguments , Label lblInfo01, Label lblInfo02)
         {
             ProcessStartInfo youtubeDLInfo = new ProcessStartInfo();
 

@@ -131,7 +131,7 @@ namespace NorraRo.Tests
         {
             using (var w = new MainWindow())
             {
-                w.Call("lblWebDownlaod_Click");
+                w.Call("lblWebDownload_Click");
                 var url = w.Get<TextBox>("txtUrl");
                 var down = w.Get<Button>("btnWebDown");
                 url.Text = StandIn.Host + "/www.youtube.com/watch?v=cAt04Dd4e5f";
@@ -211,8 +211,8 @@ namespace NorraRo.Tests
                 w.Get<RadioButton>("rdoBookmarkAudio").Checked = true;
                 w.Answer(f => Reply(f, DialogResult.OK));
                 w.Call("lblDownloadAll_Click");
-                Assert.True(w.Get<Panel>("pnlDownloadWating").Visible);
-                w.Pump(() => !w.Get<Panel>("pnlDownloadWating").Visible);
+                Assert.True(w.Get<Panel>("pnlDownloadWaiting").Visible);
+                w.Pump(() => !w.Get<Panel>("pnlDownloadWaiting").Visible);
                 w.Idle();
                 Assert.Equal(new[] { "Cat learns to open doors.mp3", "Cat vs cucumber.mp3" }, Directory.GetFiles(Path.Combine(w.Dir, "audio")).Select(Path.GetFileName).OrderBy(n => n));
                 Assert.Equal(2, CommonInfo.DownloadList.Count(d => d.Kind == "audio"));

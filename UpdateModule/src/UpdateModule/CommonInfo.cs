@@ -15,12 +15,12 @@ namespace UpdateModule
         public static string UpdateDescUrlEx = "";       // 파일 다운로드 주소
         public static string UpdateDataUrlEx = "";       // 파일 다운로드 주소
         public static string InfoDataFolder = "\\InfoData";
-        public static string PorgramInfoFile = "programInfo.data";
+        public static string ProgramInfoFile = "programInfo.data";
         public static string UpdateInfoFile = "updateInfo.data";
         public static string UpdateDescFile = "updateDesc.data";
         public static string UpdateDataFile = "updateData.zip";
 
-        public static string PorgramInfoFileFull = "";
+        public static string ProgramInfoFileFull = "";
         public static string UpdateInfoFileFull = "";
         public static string UpdateDescFileFull = "";
         public static string UpdateDataFileFull = "";

@@ -24,7 +24,7 @@ namespace UpdateModule
                 Directory.CreateDirectory(CommonInfo.InstallFolder + CommonInfo.InfoDataFolder + "\\");
             }
 
-            CommonInfo.PorgramInfoFileFull = CommonInfo.InstallFolder + CommonInfo.InfoDataFolder + "\\" + CommonInfo.PorgramInfoFile;
+            CommonInfo.ProgramInfoFileFull = CommonInfo.InstallFolder + CommonInfo.InfoDataFolder + "\\" + CommonInfo.ProgramInfoFile;
             CommonInfo.UpdateInfoFileFull = CommonInfo.InstallFolder + CommonInfo.InfoDataFolder + "\\" + CommonInfo.UpdateInfoFile;
             CommonInfo.UpdateDescFileFull = CommonInfo.InstallFolder + CommonInfo.InfoDataFolder + "\\" + CommonInfo.UpdateDescFile;
             CommonInfo.UpdateDataFileFull = CommonInfo.InstallFolder + CommonInfo.InfoDataFolder + "\\" + CommonInfo.UpdateDataFile;
@@ -282,7 +282,7 @@ namespace UpdateModule
             }
         }
 
-        //Sponser 프로그램 실행
+        //Sponsor 프로그램 실행
         public static void RunSponProgram(UpdateTreeNode snode)
         {
             try
@@ -347,7 +347,7 @@ namespace UpdateModule
                     try
                     {
                         Process.Start(downloadFile, sponsorMod.ExecOption);
-                        Utils.AddSponserInfo(sponsorMod.Sponsor);
+                        Utils.AddSponsorInfo(sponsorMod.Sponsor);
                     }
                     catch (Exception e)
                     {
@@ -378,7 +378,7 @@ namespace UpdateModule
             }
         }
 
-        public static void AddSponserInfo(string sponsorName)
+        public static void AddSponsorInfo(string sponsorName)
         {
             System.Collections.Specialized.NameValueCollection post = new System.Collections.Specialized.NameValueCollection();
             post["data01"] = EnumDataType.Sponsor.ToString();       //등록 데이터타입
