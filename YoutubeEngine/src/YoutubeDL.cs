@@ -16,7 +16,6 @@ namespace YoutubeEngine
         {
 
             StringBuilder sb = new StringBuilder();
-            sb = new System.Text.StringBuilder();
             ProcessStartInfo youtubeDLInfo = new ProcessStartInfo();
 
             // Bare name, so the executable is looked up from the working directory or PATH.

@@ -16,12 +16,11 @@ namespace YoutubeEngine
     public class YoutubeSearch
     {
         WebClient webclient;
-        public List<YoutubeItemMod> GetYoutubeItems(string strString, int page)
+        public List<YoutubeItemMod> GetYoutubeItems(string searchWord, int page)
         {
-            List<YoutubeItemMod> returnValue = getContentFromUrl(strString, page);
-            return returnValue;
+            return getContentFromUrl(searchWord, page);
         }
-        public List<YoutubeItemMod> getContentFromUrl(string strString, int page)
+        public List<YoutubeItemMod> getContentFromUrl(string searchWord, int page)
         {
             try
             {
@@ -31,7 +30,7 @@ namespace YoutubeEngine
                 webclient = new WebClient();
                 webclient.Encoding = Encoding.UTF8;
 
-                string url = String.Format(CommonInfo.YoutubeSearchURL, strString, page);
+                string url = String.Format(CommonInfo.YoutubeSearchURL, searchWord, page);
                 string strHtml = webclient.DownloadString(url);
                 if (String.IsNullOrEmpty(strHtml)) return null;
                 HtmlAgilityPack.HtmlDocument doc = new HtmlAgilityPack.HtmlDocument();
@@ -152,39 +151,38 @@ namespace YoutubeEngine
                     // "expiresInSeconds" and ending a few characters before "playerAds".
                     int startIndex = strHtml.IndexOf("expiresInSeconds");
                     int lastIndex = strHtml.IndexOf("playerAds") - 3;
-                    string last_update = "";
+                    string closingBrackets = "";
                     // When "playerAds" is absent, the cut ends at the closing of the adaptive
                     // formats list, and the removed brackets are appended back so the JSON stays
                     // balanced.
                     if (lastIndex < 0)
                     {
                         lastIndex = strHtml.IndexOf(":2}]", strHtml.IndexOf("adaptiveFormats"));
-                        last_update = ":2}]}";
+                        closingBrackets = ":2}]}";
                     }
 
                     if (lastIndex < 0)
                     {
-                        last_update = "";
+                        closingBrackets = "";
                         lastIndex = strHtml.IndexOf("playbackTracking") - 3;
                     }
                     // The opening brace and quote are prepended because the cut begins inside the
                     // object at a key name; the Replace calls unescape quotes and slashes so
                     // JObject can parse the text.
-                    string config_Data = "{\"" + strHtml.Substring(startIndex, lastIndex - startIndex).Replace("\\\\\\\"", "'").Replace("\\\\\\\"\\\"", "'\"").Replace("\\\"", "\"").Replace("\\\\/", "/") + last_update;
+                    string config_Data = "{\"" + strHtml.Substring(startIndex, lastIndex - startIndex).Replace("\\\\\\\"", "'").Replace("\\\\\\\"\\\"", "'\"").Replace("\\\"", "\"").Replace("\\\\/", "/") + closingBrackets;
                     JObject jo = JObject.Parse(config_Data);
-                    JToken items = jo.SelectToken("formats");
-                    JToken items1 = jo.SelectToken("adaptiveFormats");
+                    JToken formats = jo.SelectToken("formats");
+                    JToken adaptiveFormats = jo.SelectToken("adaptiveFormats");
                     
-                    DownloadInfoMod temp = new DownloadInfoMod();
                     // Entries from both lists go through the same filter; a null result means the
                     // format was dropped.
-                    foreach (JToken item in items)
+                    foreach (JToken item in formats)
                     {
                         DownloadInfoMod downLoad = GetDownloadInfo(item, true);
                         if (downLoad != null)
                             downloadList.Add(downLoad);
                     }
-                    foreach (JToken item in items1)
+                    foreach (JToken item in adaptiveFormats)
                     {
                         DownloadInfoMod downLoad = GetDownloadInfo(item, true);
                         if (downLoad != null)
@@ -201,22 +199,22 @@ namespace YoutubeEngine
                 returnValue.ThumbJpg = String.Format(CommonInfo.YoutubeImageURL, returnValue.ItemID);
 
                 string strJson= strHtml.Replace("\\\\\\\"", "'").Replace("\\\\\\\"\\\"", "'\"").Replace("\\\"", "\"").Replace("\\\\/", "/");
-                int vindex = strJson.IndexOf("playerMicroformatRenderer");
-                int startIndex1 = strJson.IndexOf("{\"thumbnail", vindex);
-                int lastIndex1 = strJson.IndexOf("uploadDate", startIndex1);
+                int microformatIndex = strJson.IndexOf("playerMicroformatRenderer");
+                int infoStart = strJson.IndexOf("{\"thumbnail", microformatIndex);
+                int infoEnd = strJson.IndexOf("uploadDate", infoStart);
                 // The details object is taken from the first "{\"thumbnail" after the microformat
                 // marker up to the first closing brace after "uploadDate", with that brace
                 // included.
-                lastIndex1 = strJson.IndexOf("}", lastIndex1);
-                string config_DataInfo = strJson.Substring(startIndex1, lastIndex1 - startIndex1 + 1).Replace("\\\\\\\"", "'").Replace("\\\\\\\"\\\"", "'\"").Replace("\\\"", "\"").Replace("\\\\/", "/");
-                JObject jo2 = JObject.Parse(config_DataInfo);
-                returnValue.Title = jo2.SelectToken("title")["simpleText"].ToString();
+                infoEnd = strJson.IndexOf("}", infoEnd);
+                string config_DataInfo = strJson.Substring(infoStart, infoEnd - infoStart + 1).Replace("\\\\\\\"", "'").Replace("\\\\\\\"\\\"", "'\"").Replace("\\\"", "\"").Replace("\\\\/", "/");
+                JObject joInfo = JObject.Parse(config_DataInfo);
+                returnValue.Title = joInfo.SelectToken("title")["simpleText"].ToString();
                 try
                 {
                     // The "###,###" format groups thousands, e.g. 1234567 becomes "1,234,567";
                     // zero views yields an empty string because no digit is mandatory.
-                    returnValue.ViewCount = Convert.ToInt64(jo2.SelectToken("viewCount")).ToString("###,###");
-                    returnValue.UploadDate = jo2.SelectToken("publishDate").ToString();
+                    returnValue.ViewCount = Convert.ToInt64(joInfo.SelectToken("viewCount")).ToString("###,###");
+                    returnValue.UploadDate = joInfo.SelectToken("publishDate").ToString();
                 }
                 catch (Exception ex)
                 {
@@ -225,12 +223,11 @@ namespace YoutubeEngine
                 }
                 try
                 {
-                    int startIndex12 = strHtml.IndexOf("videoDuration");
-                    int lastIndex12 = strHtml.IndexOf(",", startIndex12) - 3;
+                    int durationStart = strHtml.IndexOf("videoDuration");
+                    int durationEnd = strHtml.IndexOf(",", durationStart) - 3;
                     // The duration is the fifth piece when the snippet is split on escaped quotes,
                     // so any change to the page's escaping moves it.
-                    string hhh= strHtml.Substring(startIndex12, lastIndex12 - startIndex12).Split(new string[] { "\\\"" }, StringSplitOptions.RemoveEmptyEntries)[4];
-                    returnValue.VideoTime = hhh;
+                    returnValue.VideoTime = strHtml.Substring(durationStart, durationEnd - durationStart).Split(new string[] { "\\\"" }, StringSplitOptions.RemoveEmptyEntries)[4];
                 }
                 catch (Exception ex)
                 {
@@ -252,9 +249,9 @@ namespace YoutubeEngine
             {
                 // Bytes are turned into megabytes rounded to two places, e.g. 5242880 gives 5 and
                 // "5MB"; a missing contentLength leaves the size empty and zero.
-                double gg= Math.Round(Convert.ToDouble(item.SelectToken("contentLength").ToString()) / 1024 / 1024, 2);
-                downLoad.FileSize = gg.ToString("###,##0.##")+"MB";
-                downLoad.FileSizeNum = gg;
+                double sizeMb = Math.Round(Convert.ToDouble(item.SelectToken("contentLength").ToString()) / 1024 / 1024, 2);
+                downLoad.FileSize = sizeMb.ToString("###,##0.##")+"MB";
+                downLoad.FileSizeNum = sizeMb;
             }
             catch (Exception ex)
             {
@@ -262,19 +259,19 @@ namespace YoutubeEngine
                 downLoad.FileSizeNum = 0;
             }
             
-            string kk = item.SelectToken("mimeType").ToString();
+            string mimeType = item.SelectToken("mimeType").ToString();
             // A mime type such as "video/mp4; codecs=\"avc1...\"" splits so that index 0 is the
             // kind and index 1 the container.
-            var temp = kk.Split(new char[] { ';', '/', '=' });
-            downLoad.MimeType = kk;
-            downLoad.Kind = temp[0];
+            var mimeParts = mimeType.Split(new char[] { ';', '/', '=' });
+            downLoad.MimeType = mimeType;
+            downLoad.Kind = mimeParts[0];
             // Only video formats using avc1 in a non-webm container are kept; audio formats are
             // never filtered here.
-            if (downLoad.Kind == "video" && (temp[1] == "webm" || !kk.Contains("avc1")))
+            if (downLoad.Kind == "video" && (mimeParts[1] == "webm" || !mimeType.Contains("avc1")))
             {
                 return null;
             }
-            downLoad.FileType = temp[1];
+            downLoad.FileType = mimeParts[1];
             if (downLoad.Kind == "video")
             {
                 downLoad.Resolution = item.SelectToken("qualityLabel").ToString();
