@@ -85,7 +85,6 @@ namespace YoutubeDownloader
 
         private void BindBookmarkSubItem(BookmarkItemMod bmItem)
         {
-            _bmItem = new BookmarkItemMod();
             _bmItem = bmItem;
             // _bmItem is set before the busy check, so a click that arrives while the worker runs
             // still changes the selection that update and delete act on.
@@ -518,22 +517,22 @@ namespace YoutubeDownloader
 
             switch (idx)
             {
-                case 1:
+                case EnumMenu.Home:
                     lblNav_Home.Visible = true;
                     break;
-                case 2:
+                case EnumMenu.SearchDownload:
                     lblNav_SearchDownload.Visible = true;
                     break;
-                case 3:
+                case EnumMenu.WebDownload:
                     lblNav_WebDownload.Visible = true;
                     break;
-                case 4:
+                case EnumMenu.Favorites:
                     lblNav_Favorites.Visible = true;
                     break;
-                case 5:
+                case EnumMenu.Downloads:
                     lblNav_Downloads.Visible = true;
                     break;
-                case 6:
+                case EnumMenu.Settings:
                     lblNav_Settings.Visible = true;
                     break;
             }
@@ -546,7 +545,7 @@ namespace YoutubeDownloader
             }));
 
             // The preview browser keeps its page while on menu 2 and is reset on every other menu.
-            if (idx != 2)
+            if (idx != EnumMenu.SearchDownload)
             {
                 _preViewBrowser.Invoke(new MethodInvoker(() =>
                 {

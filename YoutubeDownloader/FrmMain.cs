@@ -66,7 +66,7 @@ namespace YoutubeDownloader
             UpdateModule.Utils.InitUpdate();
             // The update is checked before the labels are filled, so the version comparison below
             // uses the latest update information.
-            bool _isUpdate = UpdateModule.Utils.CheckUpdate();
+            UpdateModule.Utils.CheckUpdate();
             UpdateModule.Utils.AddConnInfo(UpdateModule.EnumDataType.Run);
 
             lblProInfo.Text = string.Format("Ver {0}  On  {1}",
@@ -469,7 +469,6 @@ namespace YoutubeDownloader
         #region 하단점
         private void lblAddBookmark_Click(object sender, EventArgs e)
         {
-            YoutubeItemMod _searchYoutubeItem = new YoutubeItemMod();
             // A null ItemID means no result has been picked in the preview yet.
             if (_ytPreviewItem.ItemID == null)
             {
@@ -479,21 +478,18 @@ namespace YoutubeDownloader
 
             // The last argument is true for bookmarking and false for downloading, both here and
             // in the web page handlers.
-            _searchYoutubeItem = _ytSearch.GetOneFromUrl(_ytPreviewItem.ItemID, true);
-            FrmBookmark frm = new FrmBookmark(_searchYoutubeItem);
+            FrmBookmark frm = new FrmBookmark(_ytSearch.GetOneFromUrl(_ytPreviewItem.ItemID, true));
             frm.ShowDialog();
         }
         private void lblDownload_Click(object sender, EventArgs e)
         {
-            YoutubeItemMod _searchYoutubeItem = new YoutubeItemMod();
             if (_ytPreviewItem.ItemID == null)
             {
                 MessageBoxYD.Show(pnlPreview, "다운받으실 유튜브 아이템을 선택하세요.", "확인", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
             }
 
-            _searchYoutubeItem = _ytSearch.GetOneFromUrl(_ytPreviewItem.ItemID, false);
-            FrmDownloader frm = new FrmDownloader(_searchYoutubeItem);
+            FrmDownloader frm = new FrmDownloader(_ytSearch.GetOneFromUrl(_ytPreviewItem.ItemID, false));
             frm.ShowDialog();
         }
         #endregion 하단점
@@ -556,17 +552,13 @@ namespace YoutubeDownloader
 
         private void btnWebAddList_Click(object sender, EventArgs e)
         {
-            YoutubeItemMod _searchYoutubeItem = new YoutubeItemMod();
-            _searchYoutubeItem = _ytSearch.GetOneFromUrl(txtUrl.Text, true);
-            FrmBookmark frm = new FrmBookmark(_searchYoutubeItem);
+            FrmBookmark frm = new FrmBookmark(_ytSearch.GetOneFromUrl(txtUrl.Text, true));
             frm.ShowDialog();
         }
 
         private void btnWebDown_Click(object sender, EventArgs e)
         {
-            YoutubeItemMod _searchYoutubeItem = new YoutubeItemMod();
-            _searchYoutubeItem = _ytSearch.GetOneFromUrl(txtUrl.Text, false);
-            FrmDownloader frm = new FrmDownloader(_searchYoutubeItem);
+            FrmDownloader frm = new FrmDownloader(_ytSearch.GetOneFromUrl(txtUrl.Text, false));
             frm.ShowDialog();
         }
     }
