@@ -272,7 +272,6 @@ namespace jalleRia
                                     CommonInfo.DoneCount = 0;
                                     foreach (Control ctrl in panelBookMarkDetail.Controls)
                                     {
-                                        Process[] youtube_dl_List = Process.GetProcessesByName("youtube-dl.exe");
                                         UCBookmarkItem ucDown = ctrl as UCBookmarkItem;
 
                                         if (ucDown != null)

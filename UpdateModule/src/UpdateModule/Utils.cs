@@ -227,8 +227,8 @@ namespace UpdateModule
                 WebClient wclient = new WebClient();
                 wclient.DownloadProgressChanged += new DownloadProgressChangedEventHandler((s, d) =>
                 {
-                    double bytesIn = double.Parse(d.BytesReceived.ToString());
-                    double totalBytes = double.Parse(d.TotalBytesToReceive.ToString());
+                    double bytesIn = d.BytesReceived;
+                    double totalBytes = d.TotalBytesToReceive;
                     if (bar != null)
                         bar.Invoke(new MethodInvoker(() =>
                         {
@@ -295,8 +295,7 @@ namespace UpdateModule
                         var cNode = node as UpdateTreeNode;
                         if (cNode != null && cNode.Checked == true)
                         {
-                            var item = cNode.sponsorMod;
-                            sponsors.Add(item);
+                            sponsors.Add(cNode.sponsorMod);
                         }
                     }
 
@@ -370,8 +369,7 @@ namespace UpdateModule
                 post["data02"] = GetMac();                      //MAC ADDRESS
                 post["data03"] = CommonInfo.ProgramInfo.SiteNameKor;   //사이트명
                 WebClient client = new WebClient();
-                byte[] response = client.UploadValues(CommonInfo.AddRunInfoUrl, post);
-                String result = System.Text.Encoding.UTF8.GetString(response);
+                client.UploadValues(CommonInfo.AddRunInfoUrl, post);
             }
             catch
             {
@@ -386,8 +384,7 @@ namespace UpdateModule
             post["data03"] = GetMac();                      //MAC ADDRESS
             post["data04"] = CommonInfo.ProgramInfo.SiteNameKor;   //사이트명
             WebClient client = new WebClient();
-            byte[] response = client.UploadValues(CommonInfo.AddRunInfoUrl, post);
-            String result = System.Text.Encoding.UTF8.GetString(response);
+            client.UploadValues(CommonInfo.AddRunInfoUrl, post);
         }
 
         //MAC 주소 
