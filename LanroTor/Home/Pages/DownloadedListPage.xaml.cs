@@ -33,9 +33,9 @@ namespace LanroTor.Home.Pages
         /// </summary>
         private void Rect1_OnClick(object sender, RoutedEventArgs e)
         {
-            var contextMenu = sender as Button;
-            var menu = contextMenu.ContextMenu;
-            menu.PlacementTarget = contextMenu;
+            var button = sender as Button;
+            var menu = button.ContextMenu;
+            menu.PlacementTarget = button;
             menu.Placement = PlacementMode.Top;
             menu.IsOpen = true;
         }
