@@ -62,7 +62,7 @@ namespace LanroTor.Home.Pages
             // Clearing first keeps only one sort active, so switching from descending to ascending
             // never stacks two Title descriptions.
             ClearAllSort();
-            (CollectionViewSource.GetDefaultView(DownloadRecords.ItemsSource) as CollectionView).SortDescriptions.Add(
+            CollectionViewSource.GetDefaultView(DownloadRecords.ItemsSource).SortDescriptions.Add(
                 new SortDescription()
                 {
                     PropertyName = "Title",  // 속성명입니다. 문자열로 명시해 주어야 하죠.
@@ -73,7 +73,7 @@ namespace LanroTor.Home.Pages
         private void DescSort_OnClick(object sender, RoutedEventArgs e)
         {
             ClearAllSort();
-            (CollectionViewSource.GetDefaultView(DownloadRecords.ItemsSource) as CollectionView).SortDescriptions.Add(
+            CollectionViewSource.GetDefaultView(DownloadRecords.ItemsSource).SortDescriptions.Add(
                 new SortDescription()
                 {
                     PropertyName = "Title",  // 속성명입니다. 문자열로 명시해 주어야 하죠.
@@ -91,14 +91,14 @@ namespace LanroTor.Home.Pages
             // Only one filter predicate can be set, so the clear matters only for readability; the
             // assignment replaces it anyway.
             ClearAllFilter();
-            (CollectionViewSource.GetDefaultView(DownloadRecords.ItemsSource) as CollectionView).Filter =
+            CollectionViewSource.GetDefaultView(DownloadRecords.ItemsSource).Filter =
                 o => (o as DownloadRecord).Path.EndsWith("mp4");
         }
 
         private void AudioFilter_OnClick(object sender, RoutedEventArgs e)
         {
             ClearAllFilter();
-            (CollectionViewSource.GetDefaultView(DownloadRecords.ItemsSource) as CollectionView).Filter =
+            CollectionViewSource.GetDefaultView(DownloadRecords.ItemsSource).Filter =
                 o => (o as DownloadRecord).Path.EndsWith("mp3");
         }
 
@@ -108,12 +108,12 @@ namespace LanroTor.Home.Pages
         /// </summary>
         private void ClearAllSort()
         {
-            (CollectionViewSource.GetDefaultView(DownloadRecords.ItemsSource) as CollectionView).SortDescriptions.Clear();
+            CollectionViewSource.GetDefaultView(DownloadRecords.ItemsSource).SortDescriptions.Clear();
         }
 
         private void ClearAllFilter()
         {
-            (CollectionViewSource.GetDefaultView(DownloadRecords.ItemsSource) as CollectionView).Filter = null;
+            CollectionViewSource.GetDefaultView(DownloadRecords.ItemsSource).Filter = null;
         }
 
         /// <summary>

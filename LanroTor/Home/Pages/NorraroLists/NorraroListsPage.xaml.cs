@@ -61,7 +61,7 @@ namespace LanroTor.Home.Pages.NorraroLists
             ClearAllSortAndFilter();
             // Works on the default view shared by everything bound to this source, so a sort or
             // filter set here shows in every binding to VideoLists.
-            var view = (CollectionView)CollectionViewSource.GetDefaultView(VideoLists.ItemsSource);
+            var view = CollectionViewSource.GetDefaultView(VideoLists.ItemsSource);
             view.SortDescriptions.Add(new System.ComponentModel.SortDescription()
             {
                 PropertyName = nameof(VideoList.Name),
@@ -72,7 +72,7 @@ namespace LanroTor.Home.Pages.NorraroLists
         private void DescSort_OnClick(object sender, RoutedEventArgs e)
         {
             ClearAllSortAndFilter();
-            var view = (CollectionView)CollectionViewSource.GetDefaultView(VideoLists.ItemsSource);
+            var view = CollectionViewSource.GetDefaultView(VideoLists.ItemsSource);
             view.SortDescriptions.Add(new System.ComponentModel.SortDescription()
             {
                 PropertyName = nameof(VideoList.Name),
@@ -83,14 +83,14 @@ namespace LanroTor.Home.Pages.NorraroLists
         private void FilterHasDownload_OnClick(object sender, RoutedEventArgs e)
         {
             ClearAllSortAndFilter();
-            var view = (CollectionView)CollectionViewSource.GetDefaultView(VideoLists.ItemsSource);
+            var view = CollectionViewSource.GetDefaultView(VideoLists.ItemsSource);
             // Keeps only lists that have at least one video whose download is Completed.
             view.Filter = o => (o as VideoList).Videos.Any(v => v.DownloadStatus == Models.DownloadStatus.Completed);
         }
 
         private void ClearAllSortAndFilter()
         {
-            var view = (CollectionView)CollectionViewSource.GetDefaultView(VideoLists.ItemsSource);
+            var view = CollectionViewSource.GetDefaultView(VideoLists.ItemsSource);
             view.Filter = null;
             view.SortDescriptions.Clear();
         }
