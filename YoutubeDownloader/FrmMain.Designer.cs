@@ -78,18 +78,18 @@ namespace YoutubeDownloader
             this.lblDeleteDownloadAllList = new System.Windows.Forms.Label();
             this.flpDownloadList = new System.Windows.Forms.FlowLayoutPanel();
             this.pnlSetting = new System.Windows.Forms.Panel();
-            this.lblSet0 = new System.Windows.Forms.Label();
+            this.lblSetResolution = new System.Windows.Forms.Label();
             this.cboResolution = new System.Windows.Forms.ComboBox();
-            this.lblSet1 = new System.Windows.Forms.Label();
+            this.lblSetVideoType = new System.Windows.Forms.Label();
             this.cboVideo = new System.Windows.Forms.ComboBox();
-            this.lblSet2 = new System.Windows.Forms.Label();
+            this.lblSetAudioType = new System.Windows.Forms.Label();
             this.cboAudio = new System.Windows.Forms.ComboBox();
-            this.lblSet3 = new System.Windows.Forms.Label();
+            this.lblSetRetry = new System.Windows.Forms.Label();
             this.cboDownRetry = new System.Windows.Forms.ComboBox();
-            this.lblSetF0 = new System.Windows.Forms.Label();
+            this.lblSetVideoFolder = new System.Windows.Forms.Label();
             this.txtVideoFolder = new System.Windows.Forms.TextBox();
             this.btnVideoFolder = new System.Windows.Forms.Button();
-            this.lblSetF1 = new System.Windows.Forms.Label();
+            this.lblSetAudioFolder = new System.Windows.Forms.Label();
             this.txtAudioFolder = new System.Windows.Forms.TextBox();
             this.btnAudioFolder = new System.Windows.Forms.Button();
             this.btnSave = new System.Windows.Forms.Button();
@@ -525,55 +525,55 @@ namespace YoutubeDownloader
             this.pnlSetting.Location = new System.Drawing.Point(0, 0);
             this.pnlSetting.Size = new System.Drawing.Size(840, 640);
             this.tpSetting.Controls.Add(this.pnlSetting);
-            // lblSet0
-            this.lblSet0.Text = "화질";
-            this.lblSet0.Location = new System.Drawing.Point(20, 24);
-            this.lblSet0.Size = new System.Drawing.Size(100, 20);
-            this.pnlSetting.Controls.Add(this.lblSet0);
+            // lblSetResolution
+            this.lblSetResolution.Text = "화질";
+            this.lblSetResolution.Location = new System.Drawing.Point(20, 24);
+            this.lblSetResolution.Size = new System.Drawing.Size(100, 20);
+            this.pnlSetting.Controls.Add(this.lblSetResolution);
             // cboResolution
             this.cboResolution.Location = new System.Drawing.Point(130, 20);
             this.cboResolution.Size = new System.Drawing.Size(200, 24);
             this.cboResolution.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.cboResolution.Items.AddRange(FrmDownloader.Resolutions);
             this.pnlSetting.Controls.Add(this.cboResolution);
-            // lblSet1
-            this.lblSet1.Text = "비디오 형식";
-            this.lblSet1.Location = new System.Drawing.Point(20, 60);
-            this.lblSet1.Size = new System.Drawing.Size(100, 20);
-            this.pnlSetting.Controls.Add(this.lblSet1);
+            // lblSetVideoType
+            this.lblSetVideoType.Text = "비디오 형식";
+            this.lblSetVideoType.Location = new System.Drawing.Point(20, 60);
+            this.lblSetVideoType.Size = new System.Drawing.Size(100, 20);
+            this.pnlSetting.Controls.Add(this.lblSetVideoType);
             // cboVideo
             this.cboVideo.Location = new System.Drawing.Point(130, 56);
             this.cboVideo.Size = new System.Drawing.Size(200, 24);
             this.cboVideo.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.cboVideo.Items.AddRange(FrmDownloader.VideoTypes);
             this.pnlSetting.Controls.Add(this.cboVideo);
-            // lblSet2
-            this.lblSet2.Text = "오디오 형식";
-            this.lblSet2.Location = new System.Drawing.Point(20, 96);
-            this.lblSet2.Size = new System.Drawing.Size(100, 20);
-            this.pnlSetting.Controls.Add(this.lblSet2);
+            // lblSetAudioType
+            this.lblSetAudioType.Text = "오디오 형식";
+            this.lblSetAudioType.Location = new System.Drawing.Point(20, 96);
+            this.lblSetAudioType.Size = new System.Drawing.Size(100, 20);
+            this.pnlSetting.Controls.Add(this.lblSetAudioType);
             // cboAudio
             this.cboAudio.Location = new System.Drawing.Point(130, 92);
             this.cboAudio.Size = new System.Drawing.Size(200, 24);
             this.cboAudio.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.cboAudio.Items.AddRange(FrmDownloader.AudioTypes);
             this.pnlSetting.Controls.Add(this.cboAudio);
-            // lblSet3
-            this.lblSet3.Text = "재시도 횟수";
-            this.lblSet3.Location = new System.Drawing.Point(20, 132);
-            this.lblSet3.Size = new System.Drawing.Size(100, 20);
-            this.pnlSetting.Controls.Add(this.lblSet3);
+            // lblSetRetry
+            this.lblSetRetry.Text = "재시도 횟수";
+            this.lblSetRetry.Location = new System.Drawing.Point(20, 132);
+            this.lblSetRetry.Size = new System.Drawing.Size(100, 20);
+            this.pnlSetting.Controls.Add(this.lblSetRetry);
             // cboDownRetry
             this.cboDownRetry.Location = new System.Drawing.Point(130, 128);
             this.cboDownRetry.Size = new System.Drawing.Size(200, 24);
             this.cboDownRetry.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.cboDownRetry.Items.AddRange(FrmDownloader.Retries);
             this.pnlSetting.Controls.Add(this.cboDownRetry);
-            // lblSetF0
-            this.lblSetF0.Text = "비디오 폴더";
-            this.lblSetF0.Location = new System.Drawing.Point(20, 168);
-            this.lblSetF0.Size = new System.Drawing.Size(100, 20);
-            this.pnlSetting.Controls.Add(this.lblSetF0);
+            // lblSetVideoFolder
+            this.lblSetVideoFolder.Text = "비디오 폴더";
+            this.lblSetVideoFolder.Location = new System.Drawing.Point(20, 168);
+            this.lblSetVideoFolder.Size = new System.Drawing.Size(100, 20);
+            this.pnlSetting.Controls.Add(this.lblSetVideoFolder);
             // txtVideoFolder
             this.txtVideoFolder.Location = new System.Drawing.Point(130, 164);
             this.txtVideoFolder.Size = new System.Drawing.Size(400, 24);
@@ -584,11 +584,11 @@ namespace YoutubeDownloader
             this.btnVideoFolder.Size = new System.Drawing.Size(60, 26);
             this.btnVideoFolder.Click += new System.EventHandler(this.btnVideoFolder_Click);
             this.pnlSetting.Controls.Add(this.btnVideoFolder);
-            // lblSetF1
-            this.lblSetF1.Text = "오디오 폴더";
-            this.lblSetF1.Location = new System.Drawing.Point(20, 204);
-            this.lblSetF1.Size = new System.Drawing.Size(100, 20);
-            this.pnlSetting.Controls.Add(this.lblSetF1);
+            // lblSetAudioFolder
+            this.lblSetAudioFolder.Text = "오디오 폴더";
+            this.lblSetAudioFolder.Location = new System.Drawing.Point(20, 204);
+            this.lblSetAudioFolder.Size = new System.Drawing.Size(100, 20);
+            this.pnlSetting.Controls.Add(this.lblSetAudioFolder);
             // txtAudioFolder
             this.txtAudioFolder.Location = new System.Drawing.Point(130, 200);
             this.txtAudioFolder.Size = new System.Drawing.Size(400, 24);
@@ -720,18 +720,18 @@ namespace YoutubeDownloader
         private System.Windows.Forms.Label lblDeleteDownloadAllList;
         private System.Windows.Forms.FlowLayoutPanel flpDownloadList;
         private System.Windows.Forms.Panel pnlSetting;
-        private System.Windows.Forms.Label lblSet0;
+        private System.Windows.Forms.Label lblSetResolution;
         private System.Windows.Forms.ComboBox cboResolution;
-        private System.Windows.Forms.Label lblSet1;
+        private System.Windows.Forms.Label lblSetVideoType;
         private System.Windows.Forms.ComboBox cboVideo;
-        private System.Windows.Forms.Label lblSet2;
+        private System.Windows.Forms.Label lblSetAudioType;
         private System.Windows.Forms.ComboBox cboAudio;
-        private System.Windows.Forms.Label lblSet3;
+        private System.Windows.Forms.Label lblSetRetry;
         private System.Windows.Forms.ComboBox cboDownRetry;
-        private System.Windows.Forms.Label lblSetF0;
+        private System.Windows.Forms.Label lblSetVideoFolder;
         private System.Windows.Forms.TextBox txtVideoFolder;
         private System.Windows.Forms.Button btnVideoFolder;
-        private System.Windows.Forms.Label lblSetF1;
+        private System.Windows.Forms.Label lblSetAudioFolder;
         private System.Windows.Forms.TextBox txtAudioFolder;
         private System.Windows.Forms.Button btnAudioFolder;
         private System.Windows.Forms.Button btnSave;
